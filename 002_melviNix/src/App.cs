@@ -204,7 +204,7 @@ namespace melviNix
                 // notification list.
                 MainPage = new pagPrincipal() { Detail = paginaDetalle };
 
-                await paginaDetalle.PushAsync(new pagssgDetalleNotificacion(notificacion));
+                await paginaDetalle.PushAsync(new pagDetalleNotificacion(notificacion));
 
                 // Cleared so that a later start does not open the same notification again.
                 notificacion = null;
@@ -244,7 +244,7 @@ namespace melviNix
 
                         MainPage = new pagPrincipal() { Detail = paginaDetalle };
 
-                        await paginaDetalle.PushAsync(new pagssgDetalleNotificacion(notificacion));
+                        await paginaDetalle.PushAsync(new pagDetalleNotificacion(notificacion));
 
                         notificacion = null;
                     }
@@ -324,7 +324,7 @@ namespace melviNix
                 };
 
                 Application.Current.MainPage = new pagPrincipal() { Detail = paginaDetalle };
-                await paginaDetalle.PushAsync(new pagssgDetalleNotificacion(notificacion));
+                await paginaDetalle.PushAsync(new pagDetalleNotificacion(notificacion));
             }
 
 

@@ -1,8 +1,8 @@
 using melviNix.Interfaces;
 using melviNix.Modelos;
-using melviNix.Modelos.clsConfiguracion;
-using melviNix.Modelos.clsNotificacion;
-using melviNix.Modelos.clsMnuItem;
+using static melviNix.Modelos.clsConfiguracion;
+using static melviNix.Modelos.clsNotificacion;
+using static melviNix.Modelos.clsMnuItem;
 
 namespace melviNix.DB
 {

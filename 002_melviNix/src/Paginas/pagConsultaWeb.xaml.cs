@@ -109,7 +109,7 @@ namespace melviNix.Paginas
                 // closes.
                 if (vieneDeCtaCte)
                 {
-                    var mainPage = new NavigationPage(new pagLogIn(vieneDeCtaCte, "", BDOtra) { Title = Resources.AppResources.LoginTitle })
+                    var mainPage = new NavigationPage(new pagLogIn(vieneDeCtaCte, "", BDOtra) { Title = melviNix.Resources.AppResources.LoginTitle })
                     { BarBackgroundColor = Color.FromHex(App.AppColor) };
                     await Application.Current.MainPage.Navigation.PushModalAsync(mainPage);
                 }

@@ -1,4 +1,4 @@
-using melviNix.Modelos.clsNotificacion;
+using static melviNix.Modelos.clsNotificacion;
 using System;
 using System.Runtime.CompilerServices;
 using Xamarin.Essentials;

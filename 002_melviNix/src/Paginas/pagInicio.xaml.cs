@@ -2,7 +2,6 @@ using Rg.Plugins.Popup.Extensions;
 using melviNix.Interfaces;
 using melviNix.Modelos;
 using melviNix.Resources;
-using melviNix.Servicio;
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;

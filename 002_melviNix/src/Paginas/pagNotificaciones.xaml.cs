@@ -294,7 +294,7 @@ namespace melviNix.Paginas
                         notificacion.Leido = true;
                         App.DB.Entry(notificacion).State = EntryState.Modify;
                         App.DB.SaveChanges();
-                        await Navigation.PushAsync(new pagssgDetalleNotificacion(notificacion));
+                        await Navigation.PushAsync(new pagDetalleNotificacion(notificacion));
                         ((ListView)sender).SelectedItem = null;
                         AgregarToolbarItems(true);
                         // The list is rebuilt from local data only after opening a notification,

@@ -1,11 +1,8 @@
-using melviNix.Datos;
-using melviNix.Advertencias;
 using System.Linq;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using melviNix.Modelos;
-using melviNix.Datos.melviNix.Datos;
 using melviNix.Controles;
 
 namespace melviNix.Paginas

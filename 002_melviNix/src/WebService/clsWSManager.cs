@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using melviNix.Interfaces;
-using melviNix.Modelos.clsNotificacion;
+using static melviNix.Modelos.clsNotificacion;
 
 namespace melviNix.WebService
 {

@@ -1,0 +1,9 @@
+namespace melviNix.Interfaces
+{
+    public interface IAppVersionAndBuild
+    {
+        string GetVersionNumber();
+
+        void OpenAppStore(string appId);
+    }
+}

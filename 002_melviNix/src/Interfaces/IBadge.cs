@@ -1,0 +1,7 @@
+namespace melviNix.Interfaces
+{
+    public interface IBadge
+    {
+        void SetBadge(int count);
+    }
+}

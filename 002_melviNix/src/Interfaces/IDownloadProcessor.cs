@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace melviNix.Interfaces
+{
+    public interface IDownloadProcessor
+    {
+        string DownloadFromUrl(Page page, string url);
+
+        void OpenUri(string path);
+    }
+}

@@ -1,0 +1,7 @@
+namespace melviNix.Interfaces
+{
+    public interface IEstaInstalada
+    {
+        bool IsAppInstalled(string packageName);
+    }
+}

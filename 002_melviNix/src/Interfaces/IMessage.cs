@@ -1,0 +1,7 @@
+namespace melviNix.Interfaces
+{
+    public interface IMessage
+    {
+        void ShortAlert(string message);
+    }
+}

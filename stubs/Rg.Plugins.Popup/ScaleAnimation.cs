@@ -1,0 +1,28 @@
+// Stand-in for the Rg.Plugins.Popup package: the scale animation's settings. Nothing is drawn, so
+// they are only kept.
+using Xamarin.Forms;
+
+namespace Rg.Plugins.Popup.Animations
+{
+    public enum MoveAnimationOptions
+    {
+        Center,
+        Left,
+        Right,
+        Top,
+        Bottom
+    }
+
+    public class ScaleAnimation
+    {
+        public MoveAnimationOptions PositionIn { get; set; }
+        public MoveAnimationOptions PositionOut { get; set; }
+        public double ScaleIn { get; set; }
+        public double ScaleOut { get; set; }
+        public uint DurationIn { get; set; }
+        public uint DurationOut { get; set; }
+        public Easing EasingIn { get; set; }
+        public Easing EasingOut { get; set; }
+        public bool HasBackgroundAnimation { get; set; }
+    }
+}
