@@ -10,7 +10,6 @@ namespace velveRex.Droid {
     /// </summary>
     // Generado automaticamente desde el Designer.
     // No debe editarse este archivo de forma manual.
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
     public partial class Resource {
         
         public partial class Style {

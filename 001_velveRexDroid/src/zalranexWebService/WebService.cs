@@ -9,7 +9,7 @@ namespace velveRex.Droid.zalranexWebService
 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.notificaciones.example/webservice/ServiceNotificacion/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.rentevel.com/webservice/ServiceNotificacion/")]
     public enum eValidaZALRANEXDias
     {
         
@@ -28,7 +28,7 @@ namespace velveRex.Droid.zalranexWebService
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.notificaciones.example/webservice/ServiceNotificacion/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.rentevel.com/webservice/ServiceNotificacion/")]
     public class typNotifPersonalizadamnuPerfil
     {
         
@@ -93,7 +93,7 @@ namespace velveRex.Droid.zalranexWebService
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.notificaciones.example/webservice/ServiceNotificacion/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.rentevel.com/webservice/ServiceNotificacion/")]
     public class typNotifPersonalizadaDatoAdjunto
     {
         
@@ -159,7 +159,7 @@ namespace velveRex.Droid.zalranexWebService
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.notificaciones.example/webservice/ServiceNotificacion/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.rentevel.com/webservice/ServiceNotificacion/")]
     public class typNotifPersonalizadaGrupo
     {
         
@@ -280,7 +280,7 @@ namespace velveRex.Droid.zalranexWebService
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.notificaciones.example/webservice/ServiceNotificacion/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.rentevel.com/webservice/ServiceNotificacion/")]
     public class typNotifPersonalizada
     {
         
@@ -530,7 +530,7 @@ namespace velveRex.Droid.zalranexWebService
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.notificaciones.example/webservice/ServiceNotificacion/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.rentevel.com/webservice/ServiceNotificacion/")]
     public class typNotificacion
     {
         

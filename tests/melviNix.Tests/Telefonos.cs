@@ -1,0 +1,49 @@
+// Starts the device (stubs/Android) with the built app, the way the tests drive it: the same calls
+// as the device's commands, one data folder per test.
+using System;
+using System.IO;
+using System.Linq;
+using Dispositivo;
+using Xunit;
+
+// The device's waits watch the process's thread pool, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace melviNix.Tests
+{
+    public static class Telefonos
+    {
+        /// <summary>
+        /// A new data folder for one test's phone.
+        /// </summary>
+        public static string CarpetaNueva()
+        {
+            return Path.Combine(Path.GetTempPath(), "melviNix-tests", Guid.NewGuid().ToString("N"));
+        }
+
+        /// <summary>
+        /// A phone with the app installed afresh in the folder, or with the data the folder holds.
+        /// </summary>
+        public static Telefono Crear(string carpeta, bool nuevo)
+        {
+            return new Telefono(new OpcionesLanzamiento { CarpetaDatos = carpeta, Nuevo = nuevo });
+        }
+
+        /// <summary>
+        /// The lines of one part of a screen ("Popup", "Side menu", "Behind"...), up to the next.
+        /// </summary>
+        public static string[] Seccion(string pantalla, string titulo)
+        {
+            string[] lineas = pantalla.Split('\n').Select(l => l.TrimEnd('\r')).ToArray();
+            int inicio = Array.IndexOf(lineas, "---- " + titulo + " ----");
+            if (inicio < 0)
+                return new string[0];
+            return lineas.Skip(inicio + 1).TakeWhile(l => !l.StartsWith("---- ")).ToArray();
+        }
+
+        public static string[] Filas(string[] lineas)
+        {
+            return lineas.Where(l => l.StartsWith(" > ")).Select(l => l.Substring(3)).ToArray();
+        }
+    }
+}
