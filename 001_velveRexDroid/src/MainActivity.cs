@@ -8,7 +8,8 @@ using melviNix.WebService;
 namespace velveRex.Droid
 {
     [Activity(Label = "ValroZo", Icon = "@drawable/icono_app_2", Theme = "@style/MainTheme", LaunchMode = LaunchMode.SingleTop, ScreenOrientation = ScreenOrientation.Portrait, ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation)]
-    // App links: the app's scheme (App.AppScheme), e.g. valrozo://notificacion/ID=5.
+    // App links: the app's scheme (App.AppScheme), e.g. valrozo://notificacion/?ID=5 (App.BuscarURI
+    // reads the id five characters after the last "/").
     [IntentFilter(new[] { Intent.ActionView }, Categories = new[] { Intent.CategoryDefault, Intent.CategoryBrowsable }, DataScheme = "valrozo")]
     public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompatActivity
     {

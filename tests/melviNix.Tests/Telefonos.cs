@@ -4,6 +4,8 @@ using System;
 using System.IO;
 using System.Linq;
 using Dispositivo;
+using melviNix.DB;
+using melviNix.Modelos;
 using Xunit;
 
 // The device's waits watch the process's thread pool, so the tests run one at a time.
@@ -27,6 +29,43 @@ namespace melviNix.Tests
         public static Telefono Crear(string carpeta, bool nuevo)
         {
             return new Telefono(new OpcionesLanzamiento { CarpetaDatos = carpeta, Nuevo = nuevo });
+        }
+
+        /// <summary>
+        /// A first run in Spanish, then the app's setting of the service address pointed at the
+        /// service, as administrator mode does.
+        /// </summary>
+        public static void Instalar(string carpeta, string urlServicio)
+        {
+            using (Telefono telefono = Crear(carpeta, true))
+            {
+                telefono.Encender();
+                telefono.Ejecutar("tap Español");
+                telefono.Ejecutar("quit");
+            }
+            Modificar(carpeta, db =>
+            {
+                clsConfiguracion.tbConfiguracion configuracion = db.Configuracion.First();
+                configuracion.URLServicio = urlServicio;
+                db.Entry(configuracion).State = DataBase.EntryState.Modify;
+            });
+        }
+
+        /// <summary>
+        /// The app's database in the folder, while the app is off, through the app's own store.
+        /// </summary>
+        public static void Modificar(string carpeta, Action<LocalDB> cambio)
+        {
+            LocalDB db = new LocalDB(Path.Combine(carpeta, "data", "com.grupoficticio.valrozo", "files", "ConsultasZALRANEX.db3"));
+            try
+            {
+                cambio(db);
+                db.SaveChanges();
+            }
+            finally
+            {
+                db.Conexion.Dispose();
+            }
         }
 
         /// <summary>

@@ -37,7 +37,7 @@ namespace melviNix.Paginas
         {
             // Replies are only offered when the constructor set a non-empty icon, which happens
             // only when PermiteRespuesta is true.
-            if (cmdResponder.IconImageSource.ToString() != "")
+            if (!cmdResponder.IconImageSource.IsEmpty)
             {
                 string textToDisplay = "";
                 switch (Device.RuntimePlatform)

@@ -2,7 +2,7 @@
 // options say, then reads one command a line and prints the screen after each.
 //
 //   mono Android.exe [--app PATH/velveRex.Droid.dll] [--data DIR] [--fresh|--nuevo]
-//                    [--push IDTabla=5] [--link valrozo://notificacion/ID=5] [--store 1.1]
+//                    [--push IDTabla=5] [--link valrozo://notificacion/?ID=5] [--store 1.1]
 //                    [--apps com.whatsapp,com.google.android.gms]
 using System;
 using System.Text;
