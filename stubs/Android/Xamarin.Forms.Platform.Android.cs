@@ -332,7 +332,10 @@ namespace Xamarin.Forms.Platform.Android
         {
             Page modal = modales[modales.Count - 1];
             modales.RemoveAt(modales.Count - 1);
-            return Task.FromResult(modal);
+            // The page leaves the stack at once; the pop completes after its animation, as on a phone.
+            var fin = new TaskCompletionSource<Page>();
+            Device.BeginInvokeOnMainThread(() => fin.SetResult(modal));
+            return fin.Task;
         }
 
         Task INavigation.PushAsync(Page page)

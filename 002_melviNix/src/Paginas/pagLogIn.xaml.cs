@@ -88,7 +88,7 @@ namespace melviNix.Paginas
                 clsMensaje cuenta = new clsMensaje();
                 cuenta = await App.WSManager.LogIn(txtUsuario.Text, txtClave.Text);
 
-                if (cuenta.Error)
+                if (!cuenta.Error)
                 {
                     progressBar.IsRunning = false;
                     progressBar.IsVisible = false;

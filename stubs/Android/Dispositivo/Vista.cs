@@ -54,7 +54,8 @@ namespace Dispositivo
             v.AgregarNombres(pagina);
             if (titulo != null)
                 v.Lineas.Add(titulo);
-            if (pagina.ToolbarItems.Count > 0)
+            // Toolbar items live in the title bar: a page without one shows none.
+            if (titulo != null && pagina.ToolbarItems.Count > 0)
             {
                 var botones = new List<string>();
                 foreach (ToolbarItem item in pagina.ToolbarItems)
