@@ -39,13 +39,6 @@ namespace melviNix.Tests
             return telefono.Ejecutar("tap Ingresar");
         }
 
-        private clsConfiguracion.tbConfiguracion Configuracion()
-        {
-            clsConfiguracion.tbConfiguracion configuracion = null;
-            Telefonos.Modificar(carpeta, db => configuracion = db.Configuracion.First());
-            return configuracion;
-        }
-
         [Fact]
         public void J4_una_clave_mala_muestra_el_error_sin_guardar_nada_y_la_buena_abre_la_cuenta()
         {
@@ -56,7 +49,7 @@ namespace melviNix.Tests
                 string pantalla = Ingresar(telefono, "Grupo Ficticio", "mala", true);
 
                 Assert.Contains("Usuario o contraseña incorrectos.", pantalla);
-                Assert.Equal("", Configuracion().Usuario ?? "");
+                Assert.Equal("", Telefonos.Configuracion(carpeta).Usuario ?? "");
 
                 Assert.Contains("Entry \"CONTRASEÑA DE USUARIO\": mala", telefono.Ejecutar("tap txtClave"));
                 Assert.Contains("Entry \"CONTRASEÑA DE USUARIO\": \u2022\u2022\u2022\u2022 ", telefono.Ejecutar("tap txtClave"));
@@ -64,7 +57,7 @@ namespace melviNix.Tests
                 pantalla = telefono.Ejecutar("tap Ingresar");
 
                 Assert.Contains(Consulta, pantalla);
-                clsConfiguracion.tbConfiguracion configuracion = Configuracion();
+                clsConfiguracion.tbConfiguracion configuracion = Telefonos.Configuracion(carpeta);
                 Assert.Equal("ana", configuracion.Usuario);
                 Assert.Equal("ana123", configuracion.Clave);
                 Assert.True(configuracion.RecordarUsuario);
@@ -74,12 +67,7 @@ namespace melviNix.Tests
         [Fact]
         public void En_modo_administrador_un_rechazo_muestra_el_mensaje_del_servicio()
         {
-            Telefonos.Modificar(carpeta, db =>
-            {
-                clsConfiguracion.tbConfiguracion configuracion = db.Configuracion.First();
-                configuracion.ModoAdministrador = true;
-                db.Entry(configuracion).State = DB.DataBase.EntryState.Modify;
-            });
+            Telefonos.Configurar(carpeta, configuracion => configuracion.ModoAdministrador = true);
             using (Telefono telefono = Telefonos.Crear(carpeta, false))
             {
                 telefono.Encender();
@@ -105,7 +93,7 @@ namespace melviNix.Tests
                 string pantalla = telefono.Ejecutar("navigate https://cuenta.grupoficticio.example/logout.aspx");
 
                 Assert.Contains("[ Ingresar ]", pantalla);
-                clsConfiguracion.tbConfiguracion configuracion = Configuracion();
+                clsConfiguracion.tbConfiguracion configuracion = Telefonos.Configuracion(carpeta);
                 Assert.Equal("", configuracion.Usuario);
                 Assert.Equal("", configuracion.Clave);
                 Assert.False(configuracion.RecordarUsuario);
@@ -125,7 +113,7 @@ namespace melviNix.Tests
                 telefono.Ejecutar("back");
 
                 Assert.Contains("[ Ingresar ]", telefono.Ejecutar("tap Grupo Ficticio"));
-                Assert.Equal("", Configuracion().Usuario);
+                Assert.Equal("", Telefonos.Configuracion(carpeta).Usuario);
             }
         }
 

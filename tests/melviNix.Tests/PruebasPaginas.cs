@@ -33,13 +33,6 @@ namespace melviNix.Tests
             return new Telefono(new OpcionesLanzamiento { CarpetaDatos = carpeta, VersionTienda = versionTienda, Paquetes = paquetes.ToList() });
         }
 
-        private clsConfiguracion.tbConfiguracion Configuracion()
-        {
-            clsConfiguracion.tbConfiguracion configuracion = null;
-            Telefonos.Modificar(carpeta, db => configuracion = db.Configuracion.First());
-            return configuracion;
-        }
-
         private static string AbrirAdministrador(Telefono telefono)
         {
             telefono.Ejecutar("menu");
@@ -94,13 +87,11 @@ namespace melviNix.Tests
         [Fact]
         public void J12_el_menu_abre_cada_pagina_y_cerrar_sesion_borra_el_usuario()
         {
-            Telefonos.Modificar(carpeta, db =>
+            Telefonos.Configurar(carpeta, configuracion =>
             {
-                clsConfiguracion.tbConfiguracion configuracion = db.Configuracion.First();
                 configuracion.Usuario = "ana";
                 configuracion.Clave = "ana123";
                 configuracion.RecordarUsuario = true;
-                db.Entry(configuracion).State = DB.DataBase.EntryState.Modify;
             });
             using (Telefono telefono = Crear())
             {
@@ -119,7 +110,7 @@ namespace melviNix.Tests
 
                 Assert.Contains("\u2261 Inicio", telefono.Ejecutar("tap Cerrar sesión"));
 
-                clsConfiguracion.tbConfiguracion guardada = Configuracion();
+                clsConfiguracion.tbConfiguracion guardada = Telefonos.Configuracion(carpeta);
                 Assert.Equal("", guardada.Usuario);
                 Assert.Equal("", guardada.Clave);
                 Assert.False(guardada.RecordarUsuario);
@@ -129,12 +120,7 @@ namespace melviNix.Tests
         [Fact]
         public void J13_configuracion_cambia_el_idioma_y_en_modo_administrador_la_direccion_del_servicio()
         {
-            Telefonos.Modificar(carpeta, db =>
-            {
-                clsConfiguracion.tbConfiguracion configuracion = db.Configuracion.First();
-                configuracion.URLServicio = "http://127.0.0.1:9/ssgwebservice/servicenotificacion.asmx";
-                db.Entry(configuracion).State = DB.DataBase.EntryState.Modify;
-            });
+            Telefonos.Configurar(carpeta, configuracion => configuracion.URLServicio = "http://127.0.0.1:9/ssgwebservice/servicenotificacion.asmx");
             using (Telefono telefono = Crear())
             {
                 telefono.Encender();
@@ -155,7 +141,7 @@ namespace melviNix.Tests
                 Assert.Single(filas);
                 Assert.EndsWith("Aviso de la veterinaria**", filas[0]);
             }
-            clsConfiguracion.tbConfiguracion guardada = Configuracion();
+            clsConfiguracion.tbConfiguracion guardada = Telefonos.Configuracion(carpeta);
             Assert.Equal(servicio.Url, guardada.URLServicio);
             Assert.Equal("en", guardada.LenguajeISO);
         }
@@ -170,20 +156,15 @@ namespace melviNix.Tests
                 telefono.Ejecutar("tap Configuración");
                 telefono.Ejecutar("pick lstLenguaje Portugués");
                 Assert.Contains("\u2261 Início", telefono.Ejecutar("tap Guardar"));
-                Assert.Equal("pt", Configuracion().LenguajeISO);
+                Assert.Equal("pt", Telefonos.Configuracion(carpeta).LenguajeISO);
 
                 telefono.Ejecutar("menu");
                 telefono.Ejecutar("tap Configuración");
                 telefono.Ejecutar("pick lstLenguaje Espanhol");
                 Assert.Contains("\u2261 Inicio", telefono.Ejecutar("tap Salvar"));
-                Assert.Equal("es", Configuracion().LenguajeISO);
+                Assert.Equal("es", Telefonos.Configuracion(carpeta).LenguajeISO);
             }
-            Telefonos.Modificar(carpeta, db =>
-            {
-                clsConfiguracion.tbConfiguracion configuracion = db.Configuracion.First();
-                configuracion.LenguajeISO = "fr";
-                db.Entry(configuracion).State = DB.DataBase.EntryState.Modify;
-            });
+            Telefonos.Configurar(carpeta, configuracion => configuracion.LenguajeISO = "fr");
             using (Telefono telefono = Crear())
             {
                 telefono.Encender();
@@ -211,7 +192,7 @@ namespace melviNix.Tests
 
                 Assert.DoesNotContain("[ VALIDAR ]", pantalla);
                 Assert.Contains("Entry \"\":  (disabled)", pantalla);
-                Assert.False(Configuracion().ModoAdministrador);
+                Assert.False(Telefonos.Configuracion(carpeta).ModoAdministrador);
             }
         }
 

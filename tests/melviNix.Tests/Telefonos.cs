@@ -43,12 +43,27 @@ namespace melviNix.Tests
                 telefono.Ejecutar("tap Español");
                 telefono.Ejecutar("quit");
             }
+            Configurar(carpeta, configuracion => configuracion.URLServicio = urlServicio);
+        }
+
+        /// <summary>
+        /// Changes the stored configuration while the app is off.
+        /// </summary>
+        public static void Configurar(string carpeta, Action<clsConfiguracion.tbConfiguracion> cambio)
+        {
             Modificar(carpeta, db =>
             {
                 clsConfiguracion.tbConfiguracion configuracion = db.Configuracion.First();
-                configuracion.URLServicio = urlServicio;
+                cambio(configuracion);
                 db.Entry(configuracion).State = DataBase.EntryState.Modify;
             });
+        }
+
+        public static clsConfiguracion.tbConfiguracion Configuracion(string carpeta)
+        {
+            clsConfiguracion.tbConfiguracion configuracion = null;
+            Modificar(carpeta, db => configuracion = db.Configuracion.First());
+            return configuracion;
         }
 
         /// <summary>
