@@ -10,23 +10,13 @@ using static melviNix.Tests.ServicioNotificaciones;
 
 namespace melviNix.Tests
 {
-    public class PruebasCuenta : IDisposable
+    public class PruebasCuenta : PruebasConServicio
     {
         private const string Consulta = "WebView: https://cuenta.grupoficticio.example/consulta.aspx";
 
-        private readonly string carpeta = Telefonos.CarpetaNueva();
-        private readonly ServicioNotificaciones servicio = new ServicioNotificaciones(Datos(Usuario("ana", "ana123")));
-
         public PruebasCuenta()
+            : base(Datos(Usuario("ana", "ana123")))
         {
-            Telefonos.Instalar(carpeta, servicio.Url);
-        }
-
-        public void Dispose()
-        {
-            servicio.Dispose();
-            if (Directory.Exists(carpeta))
-                Directory.Delete(carpeta, true);
         }
 
         private static string Ingresar(Telefono telefono, string fila, string clave, bool recordar)

@@ -12,27 +12,17 @@ using static melviNix.Tests.ServicioNotificaciones;
 
 namespace melviNix.Tests
 {
-    public class PruebasNotificaciones : IDisposable
+    public class PruebasNotificaciones : PruebasConServicio
     {
-        private readonly string carpeta = Telefonos.CarpetaNueva();
-        private readonly ServicioNotificaciones servicio = new ServicioNotificaciones(Datos(
-            Usuario("ana", "ana123"),
-            Notificacion(301, 0.1, "clientes", "Factura nueva", "<p>Su <b>factura</b></p>", true, "5491100000001"),
-            Notificacion(302, 1, "clientes", "Horario feriado", "<p>De 9 a 13</p>"),
-            Notificacion(303, 3, "clientes", "Encuesta", "<p>Del 1 al 10</p>", true, "5491100000003"),
-            Notificacion(304, 10, "clientes", "Aviso viejo", "<p>Viejo</p>"),
-            Notificacion(401, 2, "proveedores", "Proveedores", "<p>Otro tópico</p>")));
-
         public PruebasNotificaciones()
+            : base(Datos(
+                Usuario("ana", "ana123"),
+                Notificacion(301, 0.1, "clientes", "Factura nueva", "<p>Su <b>factura</b></p>", true, "5491100000001"),
+                Notificacion(302, 1, "clientes", "Horario feriado", "<p>De 9 a 13</p>"),
+                Notificacion(303, 3, "clientes", "Encuesta", "<p>Del 1 al 10</p>", true, "5491100000003"),
+                Notificacion(304, 10, "clientes", "Aviso viejo", "<p>Viejo</p>"),
+                Notificacion(401, 2, "proveedores", "Proveedores", "<p>Otro tópico</p>")))
         {
-            Telefonos.Instalar(carpeta, servicio.Url);
-        }
-
-        public void Dispose()
-        {
-            servicio.Dispose();
-            if (Directory.Exists(carpeta))
-                Directory.Delete(carpeta, true);
         }
 
         private Telefono Crear(Dictionary<string, string> push = null, string enlace = null)

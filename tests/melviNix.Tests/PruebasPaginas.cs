@@ -9,23 +9,13 @@ using static melviNix.Tests.ServicioNotificaciones;
 
 namespace melviNix.Tests
 {
-    public class PruebasPaginas : IDisposable
+    public class PruebasPaginas : PruebasConServicio
     {
-        private readonly string carpeta = Telefonos.CarpetaNueva();
-        private readonly ServicioNotificaciones servicio = new ServicioNotificaciones(Datos(
-            Notificacion(501, 1, "clientes", "Aviso de clientes", "<p>Clientes</p>"),
-            Notificacion(502, 1, "vet", "Aviso de la veterinaria", "<p>Vet</p>")));
-
         public PruebasPaginas()
+            : base(Datos(
+                Notificacion(501, 1, "clientes", "Aviso de clientes", "<p>Clientes</p>"),
+                Notificacion(502, 1, "vet", "Aviso de la veterinaria", "<p>Vet</p>")))
         {
-            Telefonos.Instalar(carpeta, servicio.Url);
-        }
-
-        public void Dispose()
-        {
-            servicio.Dispose();
-            if (Directory.Exists(carpeta))
-                Directory.Delete(carpeta, true);
         }
 
         private Telefono Crear(string versionTienda = null, params string[] paquetes)

@@ -100,4 +100,27 @@ namespace melviNix.Tests
             return lineas.Where(l => l.StartsWith(" > ")).Select(l => l.Substring(3)).ToArray();
         }
     }
+
+    /// <summary>
+    /// A test's phone storage with the app installed and pointed at a notification service
+    /// stand-in running with the given data; both go away with the test.
+    /// </summary>
+    public abstract class PruebasConServicio : IDisposable
+    {
+        protected readonly string carpeta = Telefonos.CarpetaNueva();
+        protected readonly ServicioNotificaciones servicio;
+
+        protected PruebasConServicio(string datos)
+        {
+            servicio = new ServicioNotificaciones(datos);
+            Telefonos.Instalar(carpeta, servicio.Url);
+        }
+
+        public void Dispose()
+        {
+            servicio.Dispose();
+            if (Directory.Exists(carpeta))
+                Directory.Delete(carpeta, true);
+        }
+    }
 }
