@@ -182,10 +182,12 @@ namespace melviNix
 
             if (strUri.Contains(AppScheme))
             {
-                double IDNotif = Convert.ToDouble(strUri.Substring(strUri.LastIndexOf("/", StringComparison.Ordinal) + 5));
+                double IDNotif;
+                int inicioID = strUri.LastIndexOf("/", StringComparison.Ordinal) + 5;
                 // Find returns null when no stored notification has that IDTablaWS, and the app
-                // then opens the main page.
-                notificacion = App.DB.Notificacion.ToList().Find(x => x.IDTablaWS == IDNotif);
+                // then opens the main page, as it does for a link too short or not numeric.
+                notificacion = inicioID <= strUri.Length && double.TryParse(strUri.Substring(inicioID), out IDNotif)
+                    ? App.DB.Notificacion.ToList().Find(x => x.IDTablaWS == IDNotif) : null;
             }
         }
 

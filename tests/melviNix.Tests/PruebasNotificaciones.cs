@@ -140,9 +140,12 @@ namespace melviNix.Tests
             {
                 Assert.Contains("< Horario feriado", telefono.Encender());
             }
-            using (Telefono telefono = Crear(enlace: "valrozo://notificacion/?ID=999"))
+            foreach (string enlace in new[] { "valrozo://notificacion/?ID=999", "valrozo://notificacion/?ID", "valrozo://notificacion/?ID=abc" })
             {
-                Assert.Contains("\u2261 Inicio", telefono.Encender());
+                using (Telefono telefono = Crear(enlace: enlace))
+                {
+                    Assert.Contains("\u2261 Inicio", telefono.Encender());
+                }
             }
         }
 
