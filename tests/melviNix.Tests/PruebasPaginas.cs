@@ -57,6 +57,7 @@ namespace melviNix.Tests
                 telefono.Ejecutar("tap Contacto");
 
                 Assert.Contains("Opened: tel:+5493585550024", telefono.Ejecutar("tap (0358) 5550024"));
+                Assert.Contains("Opened: tel:+549357155027", telefono.Ejecutar("tap (03571) 1555027"));
                 Assert.Contains("Opened: geo:0,0?q=Grupo+Ficticio+Cereales", telefono.Ejecutar("tap Avenida Ejemplo 100"));
                 Assert.Contains("Opened: mailto:contacto@grupoficticio.example", telefono.Ejecutar("tap contacto@grupoficticio.example"));
                 Assert.Contains("Opened: https://www.grupoficticio.example", telefono.Ejecutar("tap www.grupoficticio.example"));

@@ -1768,7 +1768,6 @@ namespace melviNix.Paginas
                 FontSizeLabel = StyleLabel()
             });
 
-            // The 15 in the displayed local number is also kept in the international form.
             ListaContactos.Add(new clsContacto()
             {
                 Title = "(03571) 1555027",
@@ -1779,7 +1778,7 @@ namespace melviNix.Paginas
                 EndGradientColor = Color.White,
                 OrientationGradient = App.GradientOrientationFrame,
                 WithIcon = Device.RuntimePlatform == Device.iOS ? 25 : 30,
-                ValorAccion = "+54935711555027",
+                ValorAccion = "+549357155027",
                 FontSizeLabel = StyleLabel()
             });
 
