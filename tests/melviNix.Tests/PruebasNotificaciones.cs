@@ -85,6 +85,15 @@ namespace melviNix.Tests
                 Assert.EndsWith("| Factura nueva", Filas(pantalla)[0]);
                 Assert.Contains("badge: 0", pantalla);
                 Assert.Contains("[ Modificar ]", pantalla);
+
+                telefono.Ejecutar("tap Modificar");
+                telefono.Ejecutar("tap Factura nueva");
+                telefono.Ejecutar("tap Eliminar");
+                servicio.Escribir(Datos(Notificacion(305, 0, "clientes", "Aviso de hoy", "<p>Hoy</p>")));
+                pantalla = telefono.Ejecutar("tap Cancelar");
+
+                Assert.Equal(2, Filas(pantalla).Length);
+                Assert.Contains("badge: 1", pantalla);
             }
         }
 

@@ -373,8 +373,8 @@ namespace melviNix.Paginas
             Items.Clear();
             EliminarNotifViejas();
             bool descarga = false;
-            // This snapshot is taken before the download and is used to find which web service
-            // notifications are already stored.
+            // This snapshot lists the stored rows; downloads are checked against the table itself,
+            // so a refresh that overlaps this one does not store the same notification again.
             var Notif = App.DB.Notificacion.ToList();
             foreach (tbNotificacion objNotif in Notif.OrderByDescending(x => x.Fecha).ToList())
             {
@@ -394,7 +394,7 @@ namespace melviNix.Paginas
                 {
                     // A web service notification is added only when no stored row has the same
                     // IDTablaWS. Deleted rows count too, so they stay deleted.
-                    var filtrado = Notif.Where(x => x.IDTablaWS == WSNotif.IDTablaWS).Count();
+                    var filtrado = App.DB.Notificacion.ToList().Where(x => x.IDTablaWS == WSNotif.IDTablaWS).Count();
                     if (filtrado == 0)
                     {
                         descarga = true;
