@@ -128,7 +128,11 @@ namespace melviNix.Paginas
             }
             catch (Exception ex)
             {
+                progressBar.IsRunning = false;
+                progressBar.IsVisible = false;
 
+                lblError.IsVisible = true;
+                lblError.Text = ex.Message;
             }
         }
 
