@@ -74,8 +74,8 @@ namespace melviNix.Paginas
         private async void WebView_Navigating(object sender, WebNavigatingEventArgs e)
         {
             // Attachment and template links are matched by page name anywhere in the URL,
-            // case-insensitively; only iOS downloads and opens them here, and other platforms let
-            // the navigation proceed unchanged.
+            // case-insensitively; only iOS downloads and opens them here instead of navigating, and
+            // other platforms let the navigation proceed unchanged.
             if (e.Url.ToLower().Contains("descargaplantilla.aspx") || e.Url.ToLower().Contains("adjunto.aspx") || e.Url.ToLower().Contains("getdoc.aspx"))
             {
                 switch (Device.RuntimePlatform)
@@ -83,6 +83,7 @@ namespace melviNix.Paginas
                     case Device.iOS:
                         var path = DependencyService.Get<IDownloadProcessor>().DownloadFromUrl(this, e.Url);
                         DependencyService.Get<IDownloadProcessor>().OpenUri(path);
+                        e.Cancel = true;
                         break;
                 }
             }
