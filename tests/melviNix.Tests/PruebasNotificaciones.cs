@@ -118,6 +118,14 @@ namespace melviNix.Tests
                 telefono.Ejecutar("tap Horario feriado");
                 Assert.DoesNotContain("Opened:", telefono.Ejecutar("tap Responder"));
             }
+            using (Telefono telefono = new Telefono(new OpcionesLanzamiento { CarpetaDatos = carpeta }))
+            {
+                telefono.Encender();
+                telefono.Ejecutar("tap Notificaciones");
+                telefono.Ejecutar("tap Encuesta");
+
+                Assert.Contains("La aplicación no está instalada", telefono.Ejecutar("tap Responder"));
+            }
         }
 
         [Fact]

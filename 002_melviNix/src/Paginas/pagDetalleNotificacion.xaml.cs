@@ -11,10 +11,9 @@ namespace melviNix.Paginas
     public partial class pagDetalleNotificacion : ContentPage
     {
         /// <summary>
-        /// Static, so it holds the notice of the most recently constructed page, and the reply
-        /// handler reads it from there.
+        /// The notice this page shows, which the reply handler reads.
         /// </summary>
-        static tbNotificacion DetalleNotificacion;
+        tbNotificacion DetalleNotificacion;
         public pagDetalleNotificacion(tbNotificacion notificacion)
         {
             InitializeComponent();
@@ -33,7 +32,7 @@ namespace melviNix.Paginas
             // Subscribed once per page instance, so one tap sends one launch request.
             cmdResponder.Clicked += CmdResponder_Clicked;
         }
-        private void CmdResponder_Clicked(object sender, EventArgs e)
+        private async void CmdResponder_Clicked(object sender, EventArgs e)
         {
             // Replies are only offered when the constructor set a non-empty icon, which happens
             // only when PermiteRespuesta is true.
@@ -46,14 +45,17 @@ namespace melviNix.Paginas
                     case Device.iOS:
 
                         textToDisplay = string.Format("whatsapp://send?text=" + melviNix.Resources.AppResources.TextWhatsapp + " {0} &phone={1}",
-                                                      DetalleNotificacion.Titulo, DetalleNotificacion.NumeroRespuesta);
+                                                      Uri.EscapeDataString(DetalleNotificacion.Titulo), DetalleNotificacion.NumeroRespuesta);
                         break;
                     case Device.Android:
                         textToDisplay = string.Format("whatsapp://send?text=" + melviNix.Resources.AppResources.TextWhatsapp + " {0} &phone={1}",
-                                                      DetalleNotificacion.Titulo, DetalleNotificacion.NumeroRespuesta);
+                                                      Uri.EscapeDataString(DetalleNotificacion.Titulo), DetalleNotificacion.NumeroRespuesta);
                         break;
                 }
-                Launcher.OpenAsync(new Uri(textToDisplay));
+                if (await Launcher.CanOpenAsync("whatsapp://"))
+                    await Launcher.OpenAsync(new Uri(textToDisplay));
+                else
+                    await DisplayAlert(melviNix.Resources.AppResources.AttentionTitle, melviNix.Resources.AppResources.AppInstalledError, melviNix.Resources.AppResources.ConfirmBotton);
             }
         }
 
