@@ -1,7 +1,7 @@
 // Stand-in for the company's notification web service (ASMX ServiceNotificacion, SOAP 1.1,
 // document/literal): the contract of the operations the app calls and the types they carry,
 // written so that XmlSerializer gives the same elements and namespace as the app's generated
-// client (001_velveRexDroid/src/zalranexWebService). Only the members the service fills or reads.
+// client (velveRex.Droid/zalranexWebService). Only the members the service fills or reads.
 using System;
 using System.ServiceModel;
 using System.Xml.Serialization;
