@@ -7,9 +7,8 @@ namespace melviNix.Modelos
     {
         public enum EAccion
         {
-            Navegar,
-            CerrarSesion,
-            AbrirPagina = Navegar
+            AbrirPagina,
+            CerrarSesion
         }
 
         [Table("tbmnuItem")]

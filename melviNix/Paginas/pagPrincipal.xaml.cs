@@ -74,7 +74,7 @@ namespace melviNix.Paginas
             else
                 P = (Page)Activator.CreateInstance(item.TargetType);
 
-            if (item.Accion == clsMnuItem.EAccion.Navegar)
+            if (item.Accion == clsMnuItem.EAccion.AbrirPagina)
             {
                 if (item.TargetType == typeof(pagConsultaWeb))
                 {
