@@ -69,12 +69,12 @@ namespace melviNix.Paginas
         {
             switch (Device.RuntimePlatform)
             {
-                case "iOS":
+                case Device.iOS:
                     // On iOS the press is never consumed. Any other platform returns whatever
                     // bExit held from the previous call.
                     bExit = false;
                     break;
-                case "Android":
+                case Device.Android:
                     INTERVALO = DependencyService.Get<ICloseApplication>().Intervalo();
                     // Double-tap-to-exit on Android: if the previous press was under 2000 ms ago
                     // the base handler runs and false is returned, letting the app close.
@@ -182,7 +182,7 @@ namespace melviNix.Paginas
                 
                 #endregion
 
-                if (Device.RuntimePlatform == "iOS" && Device.Idiom == TargetIdiom.Tablet)
+                if (Device.RuntimePlatform == Device.iOS && Device.Idiom == TargetIdiom.Tablet)
                 {
                     // Rows are 90 each, and the iOS tablet gets 10 more per row. Example: with 5
                     // items that is 500, against 450 elsewhere.
@@ -273,7 +273,7 @@ namespace melviNix.Paginas
         {            
             switch (Device.RuntimePlatform)
             {
-                case "iOS":
+                case Device.iOS:
                     // The Apple Maps URL puts the label in {1} and the coordinates in {0}, giving
                     // q=label@lat,long.
                     string HLat = WebUtility.UrlEncode(Coordenadas);
@@ -290,7 +290,7 @@ namespace melviNix.Paginas
 
                     await Launcher.OpenAsync(string.Format(HUrl, HLat, HtextoMapa));
                     break;
-                case "Android":
+                case Device.Android:
                         if (string.IsNullOrEmpty(TextoMapa))
                         {
                             // With no label, Android opens the geo URI with only the encoded
@@ -332,7 +332,7 @@ namespace melviNix.Paginas
                 double altura = App.ScreenHeight;
                 switch (Device.RuntimePlatform)
                 {
-                    case "iOS":
+                    case Device.iOS:
                         if (Device.Idiom == TargetIdiom.Tablet)
                         {
                             // The iOS tablet ignores screen height and uses the Medium named font
@@ -369,7 +369,7 @@ namespace melviNix.Paginas
                             }
                         }
                         break;
-                    case "Android":
+                    case Device.Android:
                         if (altura <= 600)
                         {
                             this.Resources["labelStyle"] = Resources["SmallLabel"];

@@ -26,11 +26,11 @@ namespace melviNix.Paginas
 
             switch (Device.RuntimePlatform)
             {
-                case "Android":
+                case Device.Android:
                     // These offsets shift the page up per platform and device size.
                     webView.TranslationY = -55;
                     break;
-                case "iOS":
+                case Device.iOS:
                     if (Device.Idiom == TargetIdiom.Tablet)
                     {
                         webView.TranslationY = -200;
