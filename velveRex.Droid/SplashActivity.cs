@@ -19,8 +19,7 @@ namespace velveRex.Droid
             base.OnResume();
 
             // Runs off the UI thread; NoHistory removes the splash once MainActivity starts.
-            var t = new System.Threading.Tasks.Task(() => SimulateStartup());
-            t.Start();
+            new System.Threading.Tasks.Task(() => SimulateStartup()).Start();
         }
 
         void SimulateStartup()

@@ -390,7 +390,7 @@ namespace melviNix.Paginas
                     // caption.
                     if (string.IsNullOrEmpty(TextoMapa))
                     {
-                        texto = WebUtility.UrlEncode(App.NombreEmpresa); ;
+                        texto = WebUtility.UrlEncode(App.NombreEmpresa);
                     }
                     else
                     {

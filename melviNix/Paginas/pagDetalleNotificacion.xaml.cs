@@ -18,8 +18,6 @@ namespace melviNix.Paginas
         {
             InitializeComponent();
             DetalleNotificacion = notificacion;
-            var texto = notificacion.Detalle;
-            WebView web = new WebView();
             this.Title = notificacion.Titulo;
             if(notificacion.PermiteRespuesta == true )
                 cmdResponder.IconImageSource = "ic_send_white_24.png";
@@ -27,7 +25,7 @@ namespace melviNix.Paginas
                 cmdResponder.IconImageSource = "";
             var html = new HtmlWebViewSource();
             // Detalle is rendered as HTML markup, not plain text.
-            html.Html = texto;
+            html.Html = notificacion.Detalle;
             Notificacion.Source = html;
             // Subscribed once per page instance, so one tap sends one launch request.
             cmdResponder.Clicked += CmdResponder_Clicked;

@@ -85,8 +85,7 @@ namespace melviNix.Paginas
                 progressBar.IsRunning = true;
                 progressBar.IsVisible = true;
                 
-                clsMensaje cuenta = new clsMensaje();
-                cuenta = await App.WSManager.LogIn(txtUsuario.Text, txtClave.Text);
+                clsMensaje cuenta = await App.WSManager.LogIn(txtUsuario.Text, txtClave.Text);
 
                 if (!cuenta.Error)
                 {

@@ -120,10 +120,9 @@ namespace melviNix.Paginas
             bool res = false;
             foreach (SelectableItem item in Items)
             {
-                SelectableItem i = item;
-                if (i != null)
+                if (item != null)
                 {
-                    notificacion = (tbNotificacion)i.Notificacion;
+                    notificacion = item.Notificacion;
                     notificacion.IsSelected = false;
                     App.DB.Entry(notificacion).State = EntryState.Modify;
                     App.DB.SaveChanges();
@@ -151,10 +150,9 @@ namespace melviNix.Paginas
             bool res = false;
             foreach (SelectableItem item in Items)
             {
-                SelectableItem i = item;
-                if (i != null)
+                if (item != null)
                 {
-                    notificacion = (tbNotificacion)i.Notificacion;
+                    notificacion = item.Notificacion;
                     notificacion.IsSelected = false;
                     App.DB.Entry(notificacion).State = EntryState.Modify;
                     App.DB.SaveChanges();
@@ -182,13 +180,11 @@ namespace melviNix.Paginas
             {
                 foreach (SelectableItem<tbNotificacion> item in Items)
                 {
-                    SelectableItem<tbNotificacion> i = item;
                     if (item.IsSelected)
                     {
-                        SelectableItem n = i;
-                        if (n != null)
+                        if (item != null)
                         {
-                            notificacion = (tbNotificacion)n.Notificacion;
+                            notificacion = item.Notificacion;
                             notificacion.TipoFuente = FontAttributes.None;
                             // Deleted items are also marked read, so they drop out of the unread
                             // badge count.
@@ -232,13 +228,11 @@ namespace melviNix.Paginas
             {
                 foreach (SelectableItem<tbNotificacion> item in Items)
                 {
-                    SelectableItem<tbNotificacion> i = item;
-                    if (i.IsSelected)
+                    if (item.IsSelected)
                     {
-                        SelectableItem n = i;
-                        if (n != null)
+                        if (item != null)
                         {
-                            notificacion = (tbNotificacion)n.Notificacion;
+                            notificacion = item.Notificacion;
                             notificacion.TipoFuente = FontAttributes.None;
                             notificacion.Leido = true;
                             notificacion.IsSelected = false;
@@ -284,7 +278,7 @@ namespace melviNix.Paginas
                     return;
                 if (e.SelectedItem is SelectableItem item)
                 {
-                    notificacion = (tbNotificacion)item.Notificacion;
+                    notificacion = item.Notificacion;
                     // SW is bound to EnableMultiSelect. When it is off, a tap opens the
                     // notification and marks it read. When it is on, a tap only toggles the item's
                     // selection.
@@ -438,7 +432,6 @@ namespace melviNix.Paginas
 
         private void OnRefresh(Object sender, EventArgs e)
         {
-            var list = (ListView)sender;
             Refresca = true;
             Refrescar();
         }
@@ -460,12 +453,11 @@ namespace melviNix.Paginas
                 int cont = 0;
                 foreach (SelectableItem item in Items)
                 {
-                    SelectableItem i = item;
-                    if (i != null)
+                    if (item != null)
                     {
                         // Sets the shared static notificacion field as a side effect, the same way
                         // the other loops do.
-                        notificacion = (tbNotificacion)i.Notificacion;
+                        notificacion = item.Notificacion;
                         if (notificacion.IsSelected)
                         {
                             cont++;

@@ -125,8 +125,8 @@ namespace melviNix.Paginas
         /// </summary>
         private void SetStyleCliente()
         {
-            stackIdiomas.HeightRequest = (double)App.FrameIdiomaHeightRequest;
-            stackIdiomas.WidthRequest = (double)App.FrameIdiomaWidthRequest;
+            stackIdiomas.HeightRequest = App.FrameIdiomaHeightRequest;
+            stackIdiomas.WidthRequest = App.FrameIdiomaWidthRequest;
             Resources["OpacidadBotones"] = App.OpacidadBotonesInicio;
             Resources["StartColor"] = Color.FromHex(App.StartGradientColor);
             Resources["EndColor"] = Color.FromHex(App.EndGradientColor);
