@@ -1,5 +1,5 @@
-// J4, J5 and J16 on the device with the notification service stand-in checking the users, and the
-// rules they rest on.
+// Sign in, the account web page and sleep on the device with the notification service stand-in
+// checking the users, and the rules they rest on.
 using System;
 using System.IO;
 using System.Linq;
@@ -30,7 +30,7 @@ namespace melviNix.Tests
         }
 
         [Fact]
-        public void J4_una_clave_mala_muestra_el_error_sin_guardar_nada_y_la_buena_abre_la_cuenta()
+        public void Una_clave_mala_muestra_el_error_sin_guardar_nada_y_la_buena_abre_la_cuenta()
         {
             using (Telefono telefono = Telefonos.Crear(carpeta, false))
             {
@@ -70,7 +70,7 @@ namespace melviNix.Tests
         }
 
         [Fact]
-        public void J5_la_cuenta_recorre_su_historial_y_logout_vuelve_al_ingreso_sin_nada_guardado()
+        public void La_cuenta_recorre_su_historial_y_logout_vuelve_al_ingreso_sin_nada_guardado()
         {
             using (Telefono telefono = Telefonos.Crear(carpeta, false))
             {
@@ -91,7 +91,7 @@ namespace melviNix.Tests
         }
 
         [Fact]
-        public void J16_al_salir_sin_recordar_se_borra_el_usuario_y_se_pide_ingresar_otra_vez()
+        public void Al_salir_sin_recordar_se_borra_el_usuario_y_se_pide_ingresar_otra_vez()
         {
             using (Telefono telefono = Telefonos.Crear(carpeta, false))
             {

@@ -1,4 +1,4 @@
-// J1, J2 and J15 on the device, and the rules they rest on.
+// Start, the first-run language and the back key on the device, and the rules they rest on.
 using System;
 using System.IO;
 using System.Linq;
@@ -22,7 +22,7 @@ namespace melviNix.Tests
         }
 
         [Fact]
-        public void J1_el_primer_inicio_muestra_la_pagina_de_inicio_bajo_el_popup_de_idioma()
+        public void El_primer_inicio_muestra_la_pagina_de_inicio_bajo_el_popup_de_idioma()
         {
             using (Telefono telefono = Telefonos.Crear(carpeta, true))
             {
@@ -40,7 +40,7 @@ namespace melviNix.Tests
         }
 
         [Fact]
-        public void J2_elegir_ingles_reconstruye_la_pagina_principal_en_ingles_y_el_popup_no_vuelve()
+        public void Elegir_ingles_reconstruye_la_pagina_principal_en_ingles_y_el_popup_no_vuelve()
         {
             using (Telefono telefono = Telefonos.Crear(carpeta, true))
             {
@@ -63,7 +63,7 @@ namespace melviNix.Tests
         }
 
         [Fact]
-        public void J15_atras_dos_veces_seguidas_en_inicio_cierra_la_app()
+        public void Atras_dos_veces_seguidas_en_inicio_cierra_la_app()
         {
             using (Telefono telefono = Telefonos.Crear(carpeta, true))
             {

@@ -1,4 +1,5 @@
-// J6 to J10 on the device with the notification service stand-in running, and the rules they rest on.
+// The notification list, its editing, the detail, an opened push notification and an app link on
+// the device with the notification service stand-in running, and the rules they rest on.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -36,7 +37,7 @@ namespace melviNix.Tests
         }
 
         [Fact]
-        public void J6_la_lista_muestra_las_del_topico_mas_nuevas_primero_y_refrescar_trae_las_nuevas()
+        public void La_lista_muestra_las_del_topico_mas_nuevas_primero_y_refrescar_trae_las_nuevas()
         {
             using (Telefono telefono = Crear())
             {
@@ -61,7 +62,7 @@ namespace melviNix.Tests
         }
 
         [Fact]
-        public void J7_eliminar_oculta_para_siempre_y_leido_quita_la_negrita()
+        public void Eliminar_oculta_para_siempre_y_leido_quita_la_negrita()
         {
             using (Telefono telefono = Crear())
             {
@@ -98,7 +99,7 @@ namespace melviNix.Tests
         }
 
         [Fact]
-        public void J8_el_detalle_muestra_el_html_y_responder_abre_whatsapp_solo_si_se_permite()
+        public void El_detalle_muestra_el_html_y_responder_abre_whatsapp_solo_si_se_permite()
         {
             using (Telefono telefono = Crear())
             {
@@ -129,7 +130,7 @@ namespace melviNix.Tests
         }
 
         [Fact]
-        public void J9_una_notificacion_tocada_abre_su_detalle_al_iniciar_y_con_la_app_abierta()
+        public void Una_notificacion_tocada_abre_su_detalle_al_iniciar_y_con_la_app_abierta()
         {
             using (Telefono telefono = Crear(new Dictionary<string, string> { { "IDTabla", "303" } }))
             {
@@ -146,7 +147,7 @@ namespace melviNix.Tests
         }
 
         [Fact]
-        public void J10_un_enlace_abre_el_detalle_guardado_y_uno_desconocido_la_pagina_principal()
+        public void Un_enlace_abre_el_detalle_guardado_y_uno_desconocido_la_pagina_principal()
         {
             using (Telefono telefono = Crear())
             {

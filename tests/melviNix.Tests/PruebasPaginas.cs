@@ -1,4 +1,5 @@
-// J3, J11, J12, J13 and J14 on the device, and the rules they rest on.
+// Home, contact, side menu, settings and the update check on the device, and the rules they rest
+// on.
 using System;
 using System.IO;
 using System.Linq;
@@ -33,7 +34,7 @@ namespace melviNix.Tests
         }
 
         [Fact]
-        public void J3_las_filas_de_inicio_abren_sus_paginas_y_el_sitio_web()
+        public void Las_filas_de_inicio_abren_sus_paginas_y_el_sitio_web()
         {
             using (Telefono telefono = Crear())
             {
@@ -49,7 +50,7 @@ namespace melviNix.Tests
         }
 
         [Fact]
-        public void J11_cada_contacto_abre_su_direccion_y_la_app_instalada_su_esquema()
+        public void Cada_contacto_abre_su_direccion_y_la_app_instalada_su_esquema()
         {
             using (Telefono telefono = Crear())
             {
@@ -76,7 +77,7 @@ namespace melviNix.Tests
         }
 
         [Fact]
-        public void J12_el_menu_abre_cada_pagina_y_cerrar_sesion_borra_el_usuario()
+        public void El_menu_abre_cada_pagina_y_cerrar_sesion_borra_el_usuario()
         {
             Telefonos.Configurar(carpeta, configuracion =>
             {
@@ -109,7 +110,7 @@ namespace melviNix.Tests
         }
 
         [Fact]
-        public void J13_configuracion_cambia_el_idioma_y_en_modo_administrador_la_direccion_del_servicio()
+        public void Configuracion_cambia_el_idioma_y_en_modo_administrador_la_direccion_del_servicio()
         {
             Telefonos.Configurar(carpeta, configuracion => configuracion.URLServicio = "http://127.0.0.1:9/ssgwebservice/servicenotificacion.asmx");
             using (Telefono telefono = Crear())
@@ -188,7 +189,7 @@ namespace melviNix.Tests
         }
 
         [Fact]
-        public void J14_otra_version_en_la_tienda_pide_actualizar_y_abre_la_tienda()
+        public void Otra_version_en_la_tienda_pide_actualizar_y_abre_la_tienda()
         {
             using (Telefono telefono = Crear("1.1"))
             {
